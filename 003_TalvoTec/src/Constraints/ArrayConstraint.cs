@@ -1,6 +1,6 @@
 using System;
 
-using TalvoTec.Framework.Expects;
+using static TalvoTec.Framework.Expects;
 using TalvoTec.Judgements;
 
 namespace TalvoTec.Constraints {

@@ -36,6 +36,8 @@ namespace TalvoTec.Constraints
 
 		#region Member
 
+		private readonly BooleanJudge _booleanJudge;
+
 		/// <summary>
 		///	この条件付けに割り当てられたジャッジ。
 		/// </summary>

@@ -1,5 +1,5 @@
 using TalvoTec.Judgements;
-using TalvoTec.Expectations;
+using TalvoTec.Framework;
 
 namespace TalvoTec.Constraints
 {

@@ -1,6 +1,5 @@
 using System;
 using TalvoTec.Judgements;
-using TalvoTec.Expectations;
 using TalvoTec.Framework;
 
 namespace TalvoTec.Constraints

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Runtime.Serialization;
 using System.Runtime.CompilerServices;
-using ForArgument = TalvoTec.Framework.Expects.ForArgument;
+using static TalvoTec.Framework.Expects;
 
 namespace TalvoTec.Core
 {
@@ -12,7 +12,7 @@ namespace TalvoTec.Core
 	/// </summary>
 	/// <typeparam name="TItem">要素の型</typeparam>
 	[Serializable]
-	internal class ListModel<TItem> : IList<TItem> , ISerializable
+	public class ListModel<TItem> : IList<TItem> , ISerializable
 	{
 		#region コンストラクタ
 

@@ -29,7 +29,7 @@ namespace TalvoTec.Core
 			else return false;
 		}
 
-		public static ListModel<object> ConvertToGenericList(object aListObject)
+		public static ListModel<object> ConvertToGenericList(this object aListObject)
 		{
 			// Rejects non-enumerable input before any member is invoked, so the reflection calls
 			// below always find a GetEnumerator.

@@ -243,7 +243,7 @@ namespace TalvoTec.Core
 		/// Prefixes the given number of spaces after every line break, and before the first line
 		/// when isIndentedHead is true.
 		/// </summary>
-		public static string ToIndented( string aText , int anIndentSpeceCount , bool isIndentedHead )
+		public static string ToIndented( this string aText , int anIndentSpeceCount , bool isIndentedHead )
 		{
 			if( null == aText )
 			{

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Text;
 using TalvoTec.Framework;
-using TalvoTec.Framework.Expects;
+using static TalvoTec.Framework.Expects;
 
 namespace TalvoTec.Core
 {

@@ -152,7 +152,7 @@ namespace TalvoTec.Core {
         /// <summary>
         /// 色のRGBがすべて等しければtrue、それ以外ならfalseを返します。
         /// </summary>
-        public static bool IsEqual( Color aColor , Color anExpectedColor )
+        public static bool IsEqual( this Color aColor , Color anExpectedColor )
         {
             // Alpha and names are ignored, so any colour with RGB 0,0,0, opaque black included,
             // equals Color.Empty here.

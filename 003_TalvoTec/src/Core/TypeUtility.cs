@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Reflection;
 
-using TalvoTec.Framework.Expects;
+using static TalvoTec.Framework.Expects;
 
 namespace TalvoTec.Core {
     /// <summary>
@@ -28,7 +28,7 @@ namespace TalvoTec.Core {
         /// <summary>
         /// 与えられたオブジェクトが数値型をもつかどうか
         /// </summary>
-        public static bool IsNumberType(Object anObject) {
+        public static bool IsNumberType(this Object anObject) {
             // Null is reported as not a number instead of throwing.
             if(anObject == null) {
                 return false;

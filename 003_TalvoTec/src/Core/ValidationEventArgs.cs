@@ -6,7 +6,7 @@ namespace TalvoTec.Core
     /// <summary>
     /// 値の入力時するイベントの引数です。
     /// </summary>
-    internal class ValidationEventArgs<TItem> : CancelEventArgs {
+    public class ValidationEventArgs<TItem> : CancelEventArgs {
 
         private string _message = string.Empty;
 

@@ -5,7 +5,7 @@ namespace TalvoTec.Core {
     /// <summary>
     /// 一時的に使用するWildCardタイプの判定クラス
     /// </summary>
-    internal class WildCardPredicator {
+    internal class WildCardPredicator : IPredicator<String> {
         /// <summary>パターンテキスト本体</summary>
         private readonly String _patternText;
 

@@ -1611,7 +1611,7 @@ namespace TalvoTec.Core
     /// Carries a single message string that is set once in the constructor and only readable
     /// afterwards.
     /// </summary>
-    class MessageEventArgs : EventArgs
+    public class MessageEventArgs : EventArgs
     {
         #region Instance fields
 

@@ -64,7 +64,7 @@ namespace TalvoTec.Judgements
         if (IsNull)
           tmpJudge = new NumberJudge(TargetName);
         else
-          tmpJudge = new NumberJudge(TargetArray.Rank, string.Empty);
+          tmpJudge = new NumberJudge(TargetArray.Rank, TargetName);
 
         BindFailedInfoChangedEvent(tmpJudge, "Rank");
 

@@ -14,6 +14,8 @@ namespace TalvoTec.Judgements
         public EnvironmentInfoJudge()
             : this(new EnvironmentInfo())
         { }
+        private readonly EnvironmentInfo _targetEnvironment;
+
         private EnvironmentInfoJudge(EnvironmentInfo aTargetEnvironment)
             : base(aTargetEnvironment, "Environment")
         {

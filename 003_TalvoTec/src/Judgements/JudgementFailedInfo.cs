@@ -244,9 +244,11 @@ namespace TalvoTec.Judgements
 			}
 			else if(aTargetObject.IsNumberType())
 			{
-				// Going through decimal.Parse of ToString fails for values outside the decimal
-				// range, such as very large doubles or NaN.
-				var aNumber = decimal.Parse(aTargetObject.ToString());
+				// Exponent forms such as 1E-05 parse as decimal; values outside the decimal range
+				// and NaN are shown as they are.
+				decimal aNumber;
+				if(!decimal.TryParse(aTargetObject.ToString(), System.Globalization.NumberStyles.Float, null, out aNumber))
+					return aTargetObject.ToString();
 				var aMessage = aNumber.ToString("#.##############");
 				// The "#" format gives an empty string for zero, so "0" is put back here; for
 				// example 0.5 gives ".5" while 0 gives "0".

@@ -1,7 +1,7 @@
 using System;
 using TalvoTec.Core;
 using TalvoTec.Framework;
-using TalvoTec.Framework.Expects;
+using static TalvoTec.Framework.Expects;
 
 namespace TalvoTec.Judgements
 {

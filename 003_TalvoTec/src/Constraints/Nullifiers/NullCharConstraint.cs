@@ -65,6 +65,12 @@ namespace TalvoTec.Constraints.Nullifiers
         {
         }
 
+        public event System.EventHandler<TalvoTec.Judgements.JudgementFailedEventArgs> Failed
+        {
+            add { }
+            remove { }
+        }
+
         #endregion
 
         /// <summary>

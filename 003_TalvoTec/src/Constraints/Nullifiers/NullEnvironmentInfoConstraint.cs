@@ -35,5 +35,14 @@ namespace TalvoTec.Constraints.Nullifiers
 		public void IsDebugging()
 		{
 		}
+
+		/// <summary>
+		/// Handlers are neither kept nor called, so Failed is never raised.
+		/// </summary>
+		public event System.EventHandler<TalvoTec.Judgements.JudgementFailedEventArgs> Failed
+		{
+			add { }
+			remove { }
+		}
 	}
 }

@@ -1,4 +1,4 @@
-using TalvoTec.Expectations;
+using TalvoTec.Framework;
 using System.IO;
 
 namespace TalvoTec.Constraints.Nullifiers

@@ -1,5 +1,5 @@
 using System.Drawing;
-using TalvoTec.Expectations;
+using TalvoTec.Framework;
 
 namespace TalvoTec.Constraints.Nullifiers
 {
