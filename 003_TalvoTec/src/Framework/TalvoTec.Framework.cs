@@ -1279,10 +1279,7 @@ namespace TalvoTec.Judgements
                 }
                 else
                 {
-                    // Only this branch passes string.Empty as the name instead of TargetName,
-                    // unlike FullPath and Extensions. Failures from the Name judge therefore carry
-                    // no target name.
-                    judge = new StringJudge(TargetInfo.Name, string.Empty);
+                    judge = new StringJudge(TargetInfo.Name, TargetName);
                 }
 
                 // The new judge's failures are forwarded up to this judge, labelled "Name", so a
