@@ -21,7 +21,7 @@ namespace TalvoTec.Example
 
             Console.WriteLine("Judges.That(42).IsEven               = " + Judges.That(42).IsEven);
             Console.WriteLine("Judges.That(aTitle).Contains(\"demo\") = " + Judges.That(aTitle).Contains("demo"));
-            Console.WriteLine("Judges.That(Color.Red).Is(\"b\")      = " + Judges.That(Color.Red).Is("b"));
+            Console.WriteLine("Judges.That(Color.Red).Is(\"Blue\")   = " + Judges.That(Color.Red).Is("Blue"));
 
             try
             {
