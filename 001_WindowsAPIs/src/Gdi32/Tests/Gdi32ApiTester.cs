@@ -30,24 +30,31 @@ namespace Windows.APIs.Gdi32.Tests
             // GetTextExtentPoint32 measures with whatever font the context currently holds; the
             // returned old object is kept so it can be restored.
             var oldObject = Gdi32Api.SelectObject(hdc, hfont);
-            var result = Gdi32Api.GetTextExtentPoint32A(
-                hdc, 
-                text, 
-                text.Length, 
-                out actualValue);
+            try
+            {
+                var result = Gdi32Api.GetTextExtentPoint32A(
+                    hdc, 
+                    text, 
+                    text.Length, 
+                    out actualValue);
 
-            // Assert.
-            Asserts.That(result).IsNot(0);
-            // Expected pixel sizes hold only for the text box's default font at the current
-            // display settings.
-            Asserts.That(actualValue.cx).Is(3);
-            Asserts.That(actualValue.cy).Is(12);
-
-            // Cleanup.
-            Gdi32Api.SelectObject(hdc, oldObject);
-            // The handle from GetHdc must be released before the Graphics object can be used
-            // again.
-            graphics.ReleaseHdc(hdc);
+                // Assert.
+                Asserts.That(result).IsNot(0);
+                // Expected pixel sizes hold only for the text box's default font at the current
+                // display settings.
+                Asserts.That(actualValue.cx).Is(3);
+                Asserts.That(actualValue.cy).Is(12);
+            }
+            finally
+            {
+                // Cleanup, also when an assertion fails.
+                Gdi32Api.SelectObject(hdc, oldObject);
+                // The handle from GetHdc must be released before the Graphics object can be used
+                // again.
+                graphics.ReleaseHdc(hdc);
+                graphics.Dispose();
+                textBox.Dispose();
+            }
         }
 
 
