@@ -188,8 +188,13 @@ namespace BPMCalculator.Tests
 		}
 
 		[Test]
-		public void StartWhileRunning_ExitsAtOnce_UnlessDebugging_OtherArgumentExits()
+		public void StartWithArgumentAlone_OpensWindow_WhileRunning_ExitsAtOnce_UnlessDebugging()
 		{
+			Process anAlone = startProgram("/other");
+			Assert.That(anAlone.WaitForExit(3000), Is.False);
+			anAlone.Kill();
+			anAlone.WaitForExit();
+
 			Process aFirst = startProgram("");
 			Thread.Sleep(3000);
 			Assert.That(aFirst.HasExited, Is.False);
@@ -228,6 +233,35 @@ namespace BPMCalculator.Tests
 			StringAssert.Contains("System.InvalidOperationException", aTexts);
 			StringAssert.Contains("テスト用の例外", aTexts);
 			StringAssert.Contains("ShowExceptionMessage_ShowsExceptionWithVersionAndMailAddress", aTexts);
+		}
+
+		[Test]
+		public void ExceptionOnWindowThread_ShowsExceptionMessage()
+		{
+			Startup.Main(new[] { "/resetsettings" });
+			string aTexts = null;
+			whenOpened(f => f is ExceptionMessageForm, f =>
+			{
+				aTexts = control<TextBox>(f, "myDetailTextBox").Text;
+				((Button)f.AcceptButton).PerformClick();
+			});
+
+			using (Form aForm = new Form())
+			{
+				bool isThrown = false;
+				aForm.Paint += delegate(Object e, PaintEventArgs k)
+				{
+					if (!isThrown)
+					{
+						isThrown = true;
+						throw new InvalidOperationException("窓の例外");
+					}
+				};
+				aForm.Show();
+				Application.DoEvents();
+			}
+
+			StringAssert.Contains("窓の例外", aTexts);
 		}
 
 		[Test]

@@ -73,9 +73,10 @@ namespace BPMCalculator.UI
 			DateTime aFirstTime = aTapStampTimes[0];
 			DateTime aSecondTime = aTapStampTimes[2];
 
-			// Only the time of day is used, so a tap sequence that crosses midnight gives a
-			// negative interval.
-			int anInterval = (aSecondTime.Hour * 60 * 60 * 1000 + 
+			// The time of day is counted from the first tap's date, so a tap sequence that crosses
+			// midnight still gives a positive interval.
+			int anInterval = ((aSecondTime.Date - aFirstTime.Date).Days * 24 * 60 * 60 * 1000 +
+				aSecondTime.Hour * 60 * 60 * 1000 + 
 				aSecondTime.Minute * 60 * 1000 + 
 				aSecondTime.Second * 1000 +
 				aSecondTime.Millisecond) - 
@@ -90,7 +91,8 @@ namespace BPMCalculator.UI
 			if(4 == aTapStampTimes.Count)
 			{
 				DateTime aLastTime = aTapStampTimes[3];
-				anInterval = (aLastTime.Hour * 60 * 60 * 1000 +
+				anInterval = ((aLastTime.Date - aFirstTime.Date).Days * 24 * 60 * 60 * 1000 +
+					aLastTime.Hour * 60 * 60 * 1000 +
 					aLastTime.Minute * 60 * 1000 +
 					aLastTime.Second * 1000 +
 					aLastTime.Millisecond) -

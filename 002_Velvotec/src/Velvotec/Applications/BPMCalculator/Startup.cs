@@ -33,7 +33,7 @@ namespace Velvotec.Applications.BPMCalculator {
     [STAThread()]
     public static void Main(String[] someArguments) {
       Application.ThreadException += ((Object sender, ThreadExceptionEventArgs anArgument) => {
-        return;
+        Manager.ShowExceptionMessage(anArgument.Exception);
       });
       List<String> scArguments = new List<String>(someArguments);
       // Only the first argument is checked, case-insensitively; debug mode starts without the
@@ -50,8 +50,8 @@ namespace Velvotec.Applications.BPMCalculator {
         Manager.Settings.Save();
         return;
       }
-      // With any arguments this launch never starts the window; it only tries to hand them over
-      // and exits.
+      // With any other arguments a running copy is handed them and this launch exits; without
+      // one, this launch takes them itself and starts the window.
       if (scArguments.HasItem) {
         if (Startup.ExistsProcess()) {
           Startup.sendMessage(scArguments);
@@ -59,6 +59,7 @@ namespace Velvotec.Applications.BPMCalculator {
         }
         Startup.makeChannel();
         Startup.sendMessage(scArguments);
+        Manager.Start();
         return;
       }
       // A second copy launched without arguments exits silently, leaving the running copy alone.
