@@ -71,6 +71,17 @@ namespace TalvoTec.Tests
         }
 
         [Test]
+        public void IsEquivalentTo_ReadsBackTheColourMapOfAFailureReport()
+        {
+            var aBitmap = new Bitmap(2, 2);
+            aBitmap.SetPixel(0, 0, Color.FromArgb(1, 2, 3));
+            aBitmap.SetPixel(1, 0, Color.Black);
+
+            Failure.Reports(() => Expects.That(aBitmap).IsEquivalentTo(new Bitmap(1, 1)), "actual   : #010203 #000000");
+            Expects.That(aBitmap).IsEquivalentTo("#010203 #000000" + NewLine + ". .");
+        }
+
+        [Test]
         public void IsEquivalentToRelativeMap_SamplesEvenlySpacedPixels()
         {
             var aBitmap = CreateBitmap();
@@ -83,6 +94,8 @@ namespace TalvoTec.Tests
                             "target   : aBitmap", "expected : equivalent to relative map");
             Failure.Reports(() => Expects.That(aBitmap).IsEquivalentToRelativeLineMap(new[] { Color.Red, Color.Red }),
                             "expected : equivalent to relative line map");
+            Failure.Reports(() => Expects.That((Bitmap)null, "aBitmap").IsEquivalentToRelativeMap("r g" + NewLine + ". r"),
+                            "target   : aBitmap", "expected : equivalent to relative map");
         }
 
         [Test]

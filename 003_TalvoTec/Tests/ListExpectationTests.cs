@@ -35,12 +35,15 @@ namespace TalvoTec.Tests
                             "target   : aList", "expected : subset of", "actual   : [ 0 ] 1");
             Failure.Reports(() => Expects.That((IList)new ArrayList { null }).ItemsInstanceCreated(),
                             "expected : items instance created", "[ 0 ] null");
+            Failure.Reports(() => Expects.That(aList, "aList").NotContainsAll(new[] { 1 }),
+                            "target   : aList");
         }
 
         [Test]
         public void ThatListOfAnyEnumerable_CountsItems_AndReportsAnEmptyList()
         {
             Expects.ThatList(new HashSet<int> { 1, 2 }, "aSet").Count.Is(2);
+            Expects.ThatList(Yield(1, 2), "aSequence").Count.Is(2);
 
             Failure.Reports(() => Expects.ThatList(new List<int>(), "aList").HasItem(),
                             "target   : aList", "expected : has item", "actual   : list has not item");
@@ -66,6 +69,55 @@ namespace TalvoTec.Tests
 
             CollectionAssert.AreEqual(new[] { "+a0", "+z0", "-a1", "+q1", "-q1", "-z0" }, aLog);
             CollectionAssert.AreEqual(new[] { "quiet" }, aList);
+        }
+
+        [Test, Timeout(10000)]
+        public void ListModel_ReadOnlyList_IgnoresEveryRemovalAndReturns()
+        {
+            var aList = new ListModel<int>(new[] { 1, 2, 2, 1 }, true);
+
+            aList.Clear();
+            aList.Apply(new[] { 3 });
+            aList.RemoveAfter(0);
+            Assert.AreEqual(0, aList.RemoveAll(anItem => anItem == 2));
+            aList.RemoveDuplicates();
+            aList.RemoveSequenceDuplicates();
+
+            CollectionAssert.AreEqual(new[] { 1, 2, 2, 1 }, aList);
+        }
+
+        [Test]
+        public void ListModel_InsertRangeSkipsADroppedItem_AndReverseOfAnEmptyListDoesNothing()
+        {
+            var aList = new ListModel<string>(new[] { "a", "b" }) { CanItemDuplicate = false };
+            aList.InsertRange(0, new[] { "x", "a", "y" });
+            aList.InsertRange(aList.Count, new[] { "b", "z" });
+            CollectionAssert.AreEqual(new[] { "x", "y", "a", "b", "z" }, aList);
+
+            var anEmptyList = new ListModel<string>();
+            anEmptyList.Reverse();
+            Assert.IsTrue(anEmptyList.IsEmpty);
+        }
+
+        [Test]
+        public void ListModel_DisposedEnumerator_NoLongerFollowsInserts()
+        {
+            var aList = new ListModel<int>(new[] { 1, 2 });
+            var anEnumerator = new ListModel<int>.Enumerator(aList);
+            anEnumerator.MoveNext();
+            anEnumerator.Dispose();
+
+            aList.InsertFirst(0);
+
+            Assert.AreEqual(0, anEnumerator.CurrentIndex);
+        }
+
+        private static IEnumerable<int> Yield(params int[] someItems)
+        {
+            foreach (var anItem in someItems)
+            {
+                yield return anItem;
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using NUnit.Framework;
 using TalvoTec.Framework;
+using TalvoTec.Judgements;
 
 namespace TalvoTec.Tests
 {
@@ -25,6 +26,10 @@ namespace TalvoTec.Tests
                             "expected : reference is System.Object");
             Failure.Reports(() => Expects.That((object)5, "aValue").Type.Is(typeof(string)),
                             "target   : aValue.Type", "expected : System.String", "actual   : System.Int32");
+
+            var aJudge = new ObjectJudge(5, "aValue");
+            Assert.IsTrue(aJudge.Strings.Is("5") && aJudge.HashCode.Is(5) && aJudge.Type.Is(typeof(int)));
+            Assert.AreNotEqual("null", aJudge.FailedInfo.ExpectedMessage);
         }
 
         [Test]

@@ -33,6 +33,7 @@ namespace TalvoTec.Tests
             Expects.That("12.5").Characters.IsNumberOrPeriod();
             Expects.That("  ").IsEmptyByTrimmed();
             Expects.That("a" + Environment.NewLine + Environment.NewLine + "b").EmptyLineRemoved.Is("a" + Environment.NewLine + "b");
+            Expects.That("a\r\rb\r").EmptyLineRemoved.Is("a" + Environment.NewLine + "b" + Environment.NewLine);
 
             Failure.Reports(() => Expects.That("hello", "aText").Contains("xyz"),
                             "target   : aText", "expected : contains xyz", "actual   : hello");

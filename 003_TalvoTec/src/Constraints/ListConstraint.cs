@@ -145,9 +145,7 @@ namespace TalvoTec.Constraints {
         /// <summary>含まないかどうか、条件が設定された場合は例外を発行する…NotContainsAll</summary>
         /// <exception cref="FailExpectationException">条件違反</exception>
         public virtual void NotContainsAll(IEnumerable aProhibitedObjects) {
-            // This non-generic overload calls NotContains, not NotContainsAll as the generic
-            // overload does, so the list is passed as a single object.
-            if(! ListJudge.NotContains(aProhibitedObjects)) {
+            if(! ListJudge.NotContainsAll(aProhibitedObjects)) {
                 OnFailed();
             }
         }

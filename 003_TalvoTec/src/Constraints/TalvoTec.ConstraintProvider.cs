@@ -79,7 +79,7 @@ namespace TalvoTec.Constraints
                     // The "#.0" format gives ids like "VisualStudio.DTE.7.0",
                     // "VisualStudio.DTE.14.0"; any failure, including a version not running, falls
                     // through to the next step.
-                    dte = (DTE)Marshal.GetActiveObject("VisualStudio.DTE." + i.ToString("#.0"));
+                    dte = (DTE)Marshal.GetActiveObject("VisualStudio.DTE." + i.ToString("#.0", System.Globalization.CultureInfo.InvariantCulture));
                     break;
                 }
                 catch

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using System.Text;
 using TalvoTec.Framework;
 
@@ -179,9 +180,9 @@ namespace TalvoTec.Core
             Bitmap target = new Bitmap(aSize.Width, aSize.Height);
 
             using (Graphics g = Graphics.FromImage(target))
+            using (SolidBrush brush = new SolidBrush(aColor))
             {
-                // The brush made here is not disposed; only the Graphics sits in a using block.
-                g.FillRectangle(new SolidBrush(aColor), 0, 0, target.Width, target.Height);
+                g.FillRectangle(brush, 0, 0, target.Width, target.Height);
             }
 
             return target;
@@ -240,16 +241,15 @@ namespace TalvoTec.Core
             Expects.ForArgument.That(aBitmap, "aBitmap").IsNotNull();
             Expects.ForArgument.That(aColorMap, "aColorMap").Rank.Is(2);
 
-            int width = aColorMap.GetLength(1);
-            int height = aColorMap.GetLength(0);
+            // Cells of the colour map outside the bitmap are skipped.
+            int width = Math.Min(aColorMap.GetLength(1), aBitmap.Width);
+            int height = Math.Min(aColorMap.GetLength(0), aBitmap.Height);
 
             for (int y = 0; y < height; y++)
             {
                 for (int x = 0; x < width; x++)
                 {
                     Color target = aColorMap[y, x];
-                    // Coordinates come straight from the colour map, so a map larger than the
-                    // bitmap makes SetPixel throw rather than skip those pixels.
                     if (isDrawEmptyColor) aBitmap.SetPixel(x, y, aColorMap[y, x]);
                     else if (!TalvoTecColorUtility.IsEqual(target, Color.Empty)) aBitmap.SetPixel(x, y, aColorMap[y, x]);
                 }
@@ -291,9 +291,10 @@ namespace TalvoTec.Core
             // so the target is 4×4 while the draw rectangle stays 4.5.
             float morphedWidth = aSourceBitmap.Width * aRatio;
             float morphedHeight = aSourceBitmap.Height * aRatio;
-            // The source pixel format is kept; a ratio that yields zero width or height makes the
-            // Bitmap constructor throw.
-            Bitmap morphedBitmap = new Bitmap((int)morphedWidth, (int)morphedHeight, aSourceBitmap.PixelFormat);
+            // The source pixel format is kept, but an indexed one, which Graphics cannot draw on,
+            // becomes 32-bit ARGB; a ratio that yields zero width or height makes the Bitmap
+            // constructor throw.
+            Bitmap morphedBitmap = new Bitmap((int)morphedWidth, (int)morphedHeight, (aSourceBitmap.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : aSourceBitmap.PixelFormat);
             using (Graphics g = Graphics.FromImage(morphedBitmap))
             {
                 // Turning off smoothing lets the chosen interpolation mode alone decide how edges

@@ -74,7 +74,7 @@ namespace TalvoTec.Core {
                     // The "#.0" format always writes one decimal place, so 10.0 becomes "10.0"
                     // rather than "10"; repeated 0.1 additions may drift, and the format rounds
                     // that away.
-                    dte = (DTE)Marshal.GetActiveObject("VisualStudio.DTE." + versionNo.ToString("#.0"));
+                    dte = (DTE)Marshal.GetActiveObject("VisualStudio.DTE." + versionNo.ToString("#.0", System.Globalization.CultureInfo.InvariantCulture));
                     if (dte == null) {
                         throw new Exception();
                     }

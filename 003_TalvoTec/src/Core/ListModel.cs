@@ -214,7 +214,7 @@ namespace TalvoTec.Core
 			get
 			{
 				foreach( TItem anItem in _list ){
-					if( Object.Equals(anItem,default(TItem)) ){
+					if( anItem == null ){
 						return true;
 					}
 				}
@@ -284,7 +284,7 @@ namespace TalvoTec.Core
 
 				if( CanNullItemContains ==false ){
 					#region value が NULL かどうかのチェック
-					if( Object.Equals(value, default(TItem)) ){
+					if( (Object)value == null ){
 						return;
 					}
 					#endregion
@@ -490,9 +490,9 @@ namespace TalvoTec.Core
 		/// </summary>
 		public void Clear()
 		{
-			// Removes from the end one by one so each item raises ItemRemoved. On a read-only list
-			// RemoveAt does nothing, so HasItem stays true and this loop never ends.
-			if( HasItem == false ){ return; }
+			// Removes from the end one by one so each item raises ItemRemoved. A read-only list is
+			// left as it is.
+			if( HasItem == false || IsReadOnly ){ return; }
 			do {
 				RemoveLast();
 			}while ( HasItem == true );
@@ -570,6 +570,7 @@ namespace TalvoTec.Core
 					,ref aCurrentIndex);
 				anEnumerator.CurrentIndex = aCurrentIndex;
 			}
+			anEnumerator.Dispose();
 		}
 
 		/// <summary>
@@ -793,8 +794,8 @@ namespace TalvoTec.Core
 
 			if( CanNullItemContains ==false ){
 				#region anItem が NULL かどうかのチェック
-				// The cast to Object means a value-type item is never treated as null here, while
-				// the indexer setter compares against default(TItem) instead.
+				// The cast to Object means a value-type item is never treated as null here, as in
+				// the indexer setter.
 				if( (Object)anItem == null ){
 					return;
 				}
@@ -852,11 +853,11 @@ namespace TalvoTec.Core
 			}
 
 			// Each inserted item moves the target one place on so the items keep their source
-			// order; an item dropped by Insert still moves the position, but List.Insert accepts
-			// any index up to Count.
+			// order; an item dropped by Insert leaves the position where it is.
 			foreach( TItem anItem in anEnumerable ){
+				int aCount = Count;
 				Insert(aStartIndex,anItem);
-				aStartIndex ++;
+				if( aCount < Count ){ aStartIndex ++; }
 			}
 		}
 
@@ -988,7 +989,7 @@ namespace TalvoTec.Core
 		/// <param name="anIndex">範囲指定</param>
 		public void RemoveAfter(int anIndex)
 		{
-			if( LastIndex < anIndex ){
+			if( LastIndex < anIndex || IsReadOnly ){
 				return;
 			}
 			// Any negative index counts as "before the first element" so that everything is
@@ -996,8 +997,7 @@ namespace TalvoTec.Core
 			if( anIndex < 0 ){ anIndex = -1; }
 
 			// With anIndex clamped to -1 this removes the whole list; for example Count 5, anIndex
-			// 1 removes indexes 2, 3 and 4. A read-only list never shrinks, so this loop does not
-			// end.
+			// 1 removes indexes 2, 3 and 4.
 			while( anIndex != LastIndex ){
 				RemoveAt(anIndex + 1);
 			}
@@ -1055,7 +1055,7 @@ namespace TalvoTec.Core
 				throw new ArgumentNullException("aPredicate");
 			}
 
-			if( HasItem == false ){ return 0; }
+			if( HasItem == false || IsReadOnly ){ return 0; }
 
 			int aCount = 0;
 
@@ -1066,8 +1066,7 @@ namespace TalvoTec.Core
 					RemoveAt(index);
 					aCount ++;
 					// Steps back after a removal because the next element has moved into the
-					// current slot. If RemoveAt did nothing (read-only) the same element is tested
-					// again forever.
+					// current slot.
 					index--;
 				}
 			}
@@ -1125,7 +1124,7 @@ namespace TalvoTec.Core
 		/// <param name="anEqualityComparison">等しかどうかの判断をする設定のデリゲート</param>
 		public void RemoveDuplicates(EqualityComparison<TItem> anEqualityComparison)
 		{
-			if( Count <= 1 ){ return; }
+			if( Count <= 1 || IsReadOnly ){ return; }
 
 			for(int anIndex1 = 0 ; anIndex1 < Count; anIndex1++ ){
 				if( anIndex1 == LastIndex ){ return; }
@@ -1175,7 +1174,7 @@ namespace TalvoTec.Core
 			if( anEqualityComparison == null ){
 				throw new ArgumentNullException("anEqualityComparison");
 			}
-			if( Count < 2 ){ return; }
+			if( Count < 2 || IsReadOnly ){ return; }
 
 			for(int anIndex1 = 0 ; anIndex1 < Count; anIndex1++ ){
 				if( anIndex1 == LastIndex ){ return; }
@@ -1209,6 +1208,7 @@ namespace TalvoTec.Core
 		/// </summary>
 		public void Reverse()
 		{
+			if( IsEmpty ){ return; }
 			Reverse(0, Count);
 		}
 
@@ -1220,8 +1220,8 @@ namespace TalvoTec.Core
 		public void Reverse(int aStartIndex, int aCount)
 		{
 			if( aStartIndex <= -1 ){ throw new ArgumentOutOfRangeException("-1 以下です","aStartIndex"); }
-			// These checks run before the size check, so Reverse() on an empty list throws because
-			// the start 0 is not below Count 0.
+			// These checks run before the size check, so a start of 0 on an empty list throws
+			// because it is not below Count 0.
 			if( Count <= aStartIndex ){ throw new ArgumentOutOfRangeException("Count 以上です。","aStartCount"); }
 			if( aCount <= -1 ){ throw new ArgumentOutOfRangeException("-1 以下です","aCount"); }
 			if( Count < aStartIndex + aCount ){ throw new ArgumentOutOfRangeException("指定した範囲はリストの範囲外です。"); }
@@ -1262,7 +1262,7 @@ namespace TalvoTec.Core
 		/// </remarks>
 		public void Rotate(int aDistance)
 		{
-			if( Count <= 1 || aDistance == 0 ){return;}
+			if( Count <= 1 || aDistance == 0 || IsReadOnly ){return;}
 
 			if( aDistance < 0 ){
 				// Each negative step moves the first element to the end; distances are not reduced
@@ -1270,8 +1270,8 @@ namespace TalvoTec.Core
 				// unchanged.
 				for( int aCount = aDistance; aCount != 0 ; aCount ++ ){
 					TItem anItem = FirstItem;
-					// Works on the inner list directly, so read-only lists are also rotated and no
-					// insert or remove events reach the enumerators.
+					// Works on the inner list directly, so no insert or remove events reach the
+					// enumerators.
 					_list.RemoveAt(0);
 					_list.Add(anItem);
 				}
@@ -1519,6 +1519,11 @@ namespace TalvoTec.Core
 			/// 対象のリスト
 			/// </summary>
 			ListModel<TItem> _list = new ListModel<TItem>();
+
+			/// <summary>
+			/// リストの挿入・削除イベントに登録したハンドラ
+			/// </summary>
+			EventHandler<ListEventArgs> _itemInsertedHandler, _itemRemovedHandler;
 			#endregion
 
 			#region プロパティ
@@ -1568,9 +1573,8 @@ namespace TalvoTec.Core
 				if( aList == null ){ return; }
 				_list = aList;
 
-				// Each enumerator subscribes to the list's events and never unsubscribes, so the
-				// list holds every enumerator ever created for as long as the list lives.
-				_list.ItemInserted += delegate ( Object sender , ListEventArgs e )
+				// Each enumerator subscribes to the list's events until it is disposed.
+				_list.ItemInserted += _itemInsertedHandler = delegate ( Object sender , ListEventArgs e )
 				{
 					// An insert at or before the current position shifts the current element one
 					// place right, so the index follows it and the same element is not visited
@@ -1579,7 +1583,7 @@ namespace TalvoTec.Core
 						_currentIndex ++;
 					}
 				};
-				_list.ItemRemoved += delegate(Object sender, ListEventArgs e)
+				_list.ItemRemoved += _itemRemovedHandler = delegate(Object sender, ListEventArgs e)
 				{
 					// A removal at or before the current position shifts later elements left;
 					// stepping back keeps the next MoveNext on the element that followed. Before
@@ -1595,10 +1599,12 @@ namespace TalvoTec.Core
 			#region IEnumerator メンバ
 
 			/// <summary>
-			/// 実装しない
+			/// リストのイベントの購読をやめる
 			/// </summary>
 			public void Dispose()
 			{
+				_list.ItemInserted -= _itemInsertedHandler;
+				_list.ItemRemoved -= _itemRemovedHandler;
 			}
 
 			/// <summary>

@@ -39,9 +39,9 @@ namespace TalvoTec.Core
 
 			if (Judges.That(aListObject).Type.IsInheritedOrEqualTo(typeof(IEnumerable)))
 			{
-				// The enumerator is fetched through reflection even for IEnumerable, so the type's
-				// own public GetEnumerator is the one called.
-				var enumerator = (IEnumerator)aListObject.GetType().InvokeMember("GetEnumerator", BindingFlags.InvokeMethod, null, aListObject, null);
+				// The enumerator is fetched through IEnumerable, so a GetEnumerator that the type
+				// implements only explicitly is found too.
+				var enumerator = ((IEnumerable)aListObject).GetEnumerator();
 				while (enumerator.MoveNext()) result.Add(enumerator.Current);
 			}
 			else if (aListObject.GetType().GetMember("GetEnumerator").Length > 0)

@@ -205,7 +205,7 @@ namespace TalvoTec.Core {
             //基底クラスに合致したインスタンスを捜す
             Type parentType = sourceType.BaseType;
             // Walks up the base types until the top of the hierarchy, System.Object included.
-            do{
+            while( parentType != null ){
 
                 for( int i = 0 ; i < someImplementInstances.Count ; i++ ){
                     object imple =  someImplementInstances[i];
@@ -215,7 +215,7 @@ namespace TalvoTec.Core {
                 }
 
                 parentType = parentType.BaseType ;
-            }while( parentType != null );
+            }
 
             throw new InvalidOperationException( "対応するインスタンスは存在しません。" );
         }
@@ -228,9 +228,9 @@ namespace TalvoTec.Core {
             }
 
             try{
-                // Any load failure counts as not a .NET assembly; a successful load stays in the
-                // current domain.
-                Assembly.LoadFile( aTargetFileInfo.FullName );
+                // Any failure to read an assembly name counts as not a .NET assembly; the file is
+                // read without loading it into the current domain.
+                AssemblyName.GetAssemblyName( aTargetFileInfo.FullName );
             }catch{
                 return false ;
             }

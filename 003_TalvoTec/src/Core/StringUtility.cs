@@ -28,7 +28,7 @@ namespace TalvoTec.Core
 			}
 			// AppendLine added a newline after the last kept line, so strip it when the input had
 			// none; the length check skips this when no line was kept.
-			if( false == aString.EndsWith( Environment.NewLine ) &&
+			if( false == StringUtility.ToEnvironmentNewLine( aString ).EndsWith( Environment.NewLine ) &&
 				Environment.NewLine.Length <= stringBuilder.Length )
 			{
 				stringBuilder.Remove( stringBuilder.Length - Environment.NewLine.Length , Environment.NewLine.Length ) ;
@@ -211,7 +211,7 @@ namespace TalvoTec.Core
 			// Zero is allowed and gives an empty string.
 			if( aCount <= -1 )
 			{
-				throw new ArgumentOutOfRangeException( "-1 ??" , "aCount" ) ;
+				throw new ArgumentOutOfRangeException( "aCount" , "-1 ??" ) ;
 			}
 
 			StringBuilder result = new StringBuilder() ;
@@ -227,7 +227,7 @@ namespace TalvoTec.Core
 		{
 			if( aSpaceCount <= -1 )
 			{
-				throw new ArgumentOutOfRangeException( "-1 ??" , "aSpaceCount" ) ;
+				throw new ArgumentOutOfRangeException( "aSpaceCount" , "-1 ??" ) ;
 			}
 
 			StringBuilder result = new StringBuilder() ;

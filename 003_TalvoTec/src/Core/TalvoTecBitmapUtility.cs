@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using System.Text;
 using TalvoTec.Framework;
 using static TalvoTec.Framework.Expects;
@@ -138,10 +139,10 @@ namespace TalvoTec.Core
 			Bitmap aResultBitmap = new Bitmap(aSize.Width, aSize.Height);
 
 			using(Graphics aGraphic = Graphics.FromImage(aResultBitmap))
+			using(SolidBrush aBrush = new SolidBrush(aColor))
 			{
-				// The brush is not disposed here; the fill covers the whole image with the given
-				// colour.
-				aGraphic.FillRectangle(new SolidBrush(aColor), 0, 0, aResultBitmap.Width, aResultBitmap.Height);
+				// The fill covers the whole image with the given colour.
+				aGraphic.FillRectangle(aBrush, 0, 0, aResultBitmap.Width, aResultBitmap.Height);
 			}
 
 			return aResultBitmap;
@@ -198,10 +199,9 @@ namespace TalvoTec.Core
 			ForArgument.That(aBitmap, "aBitmap").IsNotNull();
 			ForArgument.That(aColorMap, "aColorMap").Rank.Is(2);
 
-			int aWidthMax = aColorMap.GetLength(1);
-			// The map is indexed [height, width]; a map larger than the bitmap makes SetPixel
-			// throw.
-			for(int aHeightIndex = 0, aHeightMax = aColorMap.GetLength(0); aHeightIndex < aHeightMax; aHeightIndex++)
+			int aWidthMax = Math.Min(aColorMap.GetLength(1), aBitmap.Width);
+			// The map is indexed [height, width]; cells outside the bitmap are skipped.
+			for(int aHeightIndex = 0, aHeightMax = Math.Min(aColorMap.GetLength(0), aBitmap.Height); aHeightIndex < aHeightMax; aHeightIndex++)
 			for(int aWidthIndex = 0; aWidthIndex < aWidthMax; aWidthIndex++)
 			{
 				Color aColor = aColorMap[aHeightIndex, aWidthIndex];
@@ -248,10 +248,11 @@ namespace TalvoTec.Core
 			float aResultHeight = aSourceHeight * aRatio;
 			// Sizes are truncated toward zero; for example a 3x3 source at ratio 1.5 gives 4x4,
 			// and a ratio that yields zero makes the Bitmap constructor throw.
+			// An indexed pixel format, which Graphics cannot draw on, becomes 32-bit ARGB.
 			var aResultBitmap = new Bitmap(
 				(int)aResultWidth,
 				(int)aResultHeight,
-				aSourceBitmap.PixelFormat);
+				(aSourceBitmap.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : aSourceBitmap.PixelFormat);
 
 			using(Graphics aGraphic = Graphics.FromImage(aResultBitmap))
 			{

@@ -18,9 +18,9 @@ namespace TalvoTec.Core {
 
             Color ret ;
 
-            // Shorthands are compared trimmed and lowercased; other names go to FromName
-            // untrimmed. FromName does not throw on an unknown name; it returns a colour whose
-            // ARGB is zero.
+            // Shorthands are compared trimmed and lowercased; "#RRGGBB" text is read as that
+            // colour, and other names go to FromName untrimmed. FromName does not throw on an
+            // unknown name; it returns a colour whose ARGB is zero.
             if( aColorName.Trim().ToLower() == "r" ){
                 ret = Color.Red;
             }else if( aColorName.Trim().ToLower() == "b" ){
@@ -30,7 +30,7 @@ namespace TalvoTec.Core {
             }else if( aColorName.Trim().ToLower() == "." || aColorName.Trim().ToLower() == "-" || aColorName.Trim().ToLower() == "0" ){
                 ret = Color.Empty;
             }else{
-                ret = Color.FromName( aColorName );
+                ret = aColorName.StartsWith( "#" ) ? ColorTranslator.FromHtml( aColorName ) : Color.FromName( aColorName );
             }
 
             return ret ;
@@ -203,7 +203,8 @@ namespace TalvoTec.Core {
             Asserts.ForArgument.That(aColorString,"aColorString").HasCharacterByTrimmed();
 
             // Unlike CreateColor, the input is not trimmed and "-" is not a shorthand, so " r"
-            // goes to FromName.
+            // goes to FromName; "#RRGGBB" text, as GetOmmitedColorName writes it, is read back
+            // as that colour.
             if( aColorString.ToLower() == "r" ){
                 return Color.Red;
             }else if( aColorString.ToLower() == "g" ){
@@ -214,7 +215,7 @@ namespace TalvoTec.Core {
                 return Color.Empty;
             }
 
-            return Color.FromName( aColorString );
+            return aColorString.StartsWith( "#" ) ? ColorTranslator.FromHtml( aColorString ) : Color.FromName( aColorString );
         }
 
         public static string GetColorName( Color aColor ) {
@@ -235,15 +236,15 @@ namespace TalvoTec.Core {
         /// </summary>
         internal static string GetOmmitedColorName( Color aColor ){
 
-            // Checks run in this order, and IsEqual compares RGB only, so any RGB 0,0,0 colour
-            // comes out as ".".
+            // Checks run in this order and IsEqual compares RGB only; "." is written for ARGB 0
+            // (Color.Empty) alone, so opaque black keeps its own value.
             if( IsEqual( aColor , Color.Red )){
                 return  "r";
             }else if( IsEqual( aColor , Color.Green )){
                 return  "g";
             }else if( IsEqual( aColor , Color.Blue )){
                 return  "b";
-            }else if( IsEqual( aColor , Color.Empty )){
+            }else if( aColor.ToArgb() == Color.Empty.ToArgb() ){
                 return  ".";
             }
 

@@ -338,7 +338,8 @@ namespace TalvoTec.Core {
             }
 
             // reflectionにてトレースをし続け、クラス名が一致する場合
-            for(Type curType = aTargetType; curType.FullName != "System.Object"; curType = curType.BaseType) {
+            // An interface has no base type, so the walk also ends at null.
+            for(Type curType = aTargetType; curType != null && curType.FullName != "System.Object"; curType = curType.BaseType) {
                 if(curType.FullName == anAbstractTypeFullName) {
                     return true;
                 }

@@ -198,7 +198,9 @@ namespace TalvoTec.Judgements {
         public bool IsEquivalentTo(string aColorMapText) {
             Expects.ForArgument.That(aColorMapText, "aColorMapText").HasCharacterByTrimmed();
 
-            return IsEquivalentTo(TalvoTecBitmapUtility.CreateBitmap(aColorMapText));
+            using (Bitmap lBitmap = TalvoTecBitmapUtility.CreateBitmap(aColorMapText)) {
+                return IsEquivalentTo(lBitmap);
+            }
         }
         /// <summary>
         /// IsEquivalentTo
@@ -206,7 +208,9 @@ namespace TalvoTec.Judgements {
         public bool IsEquivalentTo(string[,] aColorNameMap) {
             Expects.ForArgument.That(aColorNameMap, "aColorNameMap").InstanceIsCreated();
 
-            return IsEquivalentTo(TalvoTecBitmapUtility.CreateBitmap(aColorNameMap));
+            using (Bitmap lBitmap = TalvoTecBitmapUtility.CreateBitmap(aColorNameMap)) {
+                return IsEquivalentTo(lBitmap);
+            }
         }
         /// <summary>
         /// IsEquivalentTo
@@ -214,7 +218,9 @@ namespace TalvoTec.Judgements {
         public bool IsEquivalentTo(Color[,] aColorMap) {
             Expects.ForArgument.That(aColorMap, "aColorMap").InstanceIsCreated();
 
-            return IsEquivalentTo(TalvoTecBitmapUtility.CreateBitmap(aColorMap));
+            using (Bitmap lBitmap = TalvoTecBitmapUtility.CreateBitmap(aColorMap)) {
+                return IsEquivalentTo(lBitmap);
+            }
         }
         /// <summary>
         /// IsEquivalentTo
@@ -312,6 +318,12 @@ namespace TalvoTec.Judgements {
         /// </summary>
         public bool IsEquivalentToRelativeMap(Color[,] aColorMap) {
             Expects.ForArgument.That(aColorMap, "aColorMap").Rank.IsTwo();
+
+            if (IsNull) {
+                OnFailedInfoChanged(CreateExpectedMessage("equivalent to relative map", aColorMap));
+
+                return false;
+            }
 
             MatrixEnumerator<Color> lEnumerator = new MatrixEnumerator<Color>(aColorMap);
 

@@ -274,14 +274,13 @@ namespace TalvoTec.Judgements
 				aList.Enumerate(
 					(object anItem, ref int anIndex) =>
 					{
-						// The index width less one is used as the pad; for example index 12 gives
-						// 1, and multi-line items are indented 6 + 1 = 7.
-						var aLength = anIndex.ToString().Length - 1;
+						// Indexes are padded to the width of the last index; for example with 12
+						// items index 3 gets 1 space, and multi-line items are indented 5 + 2 = 7.
+						var aWidth = (aList.Count - 1).ToString().Length;
+						var aLength = aWidth - anIndex.ToString().Length;
 						var aMessage = CreateObjectString(anItem);
-						if(Judges.That(aMessage).IsMultiLine)aMessage = aMessage.ToIndented(6 + aLength, false);
-						// This is always true, so every line is padded by the width of its own
-						// index less one.
-						if(aLength < anIndex.ToString().Length)
+						if(Judges.That(aMessage).IsMultiLine)aMessage = aMessage.ToIndented(5 + aWidth, false);
+						if(0 < aLength)
 						{
 							aBuilder.AppendLine("[ " + StringUtility.GetRepeatedSpace(aLength) + anIndex + " ] " + aMessage);
 						}

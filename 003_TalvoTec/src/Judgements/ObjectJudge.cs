@@ -73,8 +73,9 @@ namespace TalvoTec.Judgements
       get
       {
         StringJudge tmpJudge = null;
-        // A null target gives a StringJudge over null rather than calling ToString on it.
-        if (IsNull)
+        // A null target gives a StringJudge over null rather than calling ToString on it; the
+        // target is tested directly, as IsNull would record a "null" failure when it is not.
+        if (TargetObject == null)
           tmpJudge = new StringJudge(null, TargetName);
         else
           tmpJudge = new StringJudge(TargetObject.ToString(), TargetName);
@@ -97,7 +98,7 @@ namespace TalvoTec.Judgements
       get
       {
         NumberJudge tmpJudge = null;
-        if (IsNull)
+        if (TargetObject == null)
           tmpJudge = new NumberJudge(TargetName);
         else
           tmpJudge = new NumberJudge(TargetObject.GetHashCode(), TargetName);
@@ -119,7 +120,7 @@ namespace TalvoTec.Judgements
       get
       {
         TypeJudge tmpJudge = null;
-        if (IsNull)
+        if (TargetObject == null)
           tmpJudge = new TypeJudge(TargetName);
         else
           tmpJudge = new TypeJudge(TargetObject.GetType(), TargetName);

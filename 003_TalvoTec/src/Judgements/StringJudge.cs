@@ -239,9 +239,7 @@ namespace TalvoTec.Judgements
                     this.OnFailedInfoChanged("single line");
                     return false;
                 }
-                // IsMultiLine records its own "has new line" message first, and then this one is
-                // recorded after it.
-                if (this.IsMultiLine)
+                if (this.TargetString.Contains("\r") || this.TargetString.Contains("\n"))
                 {
                     this.OnFailedInfoChanged("single line");
                     return false;

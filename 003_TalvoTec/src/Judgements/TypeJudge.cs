@@ -266,9 +266,8 @@ namespace TalvoTec.Judgements
 		{
 			get
 			{
-				// IsClass is false for interfaces as well as for value types, so an interface type
-				// passes this check.
-				if(IsNull || TargetType.IsClass)
+				// The inverse of IsReferenceType: only a value type passes.
+				if(IsNull || !TargetType.IsValueType)
 				{
 					OnFailedInfoChanged("not reference type");
 					return false;
