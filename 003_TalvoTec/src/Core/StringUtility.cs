@@ -18,7 +18,8 @@ namespace TalvoTec.Core
 			Framework.Expects.ForArgument.That( aString, "aString" ).IsNotNull() ;
 
 			StringBuilder stringBuilder = new StringBuilder() ;
-			String[] lineArray = Split( StringUtility.ToEnvironmentNewLine( aString ) , Environment.NewLine ) ;
+			string text = StringUtility.ToEnvironmentNewLine( aString ) ;
+			String[] lineArray = Split( text , Environment.NewLine ) ;
 			foreach( string line in lineArray )
 			{
 				if( 0 < line.Trim().Length )
@@ -28,7 +29,7 @@ namespace TalvoTec.Core
 			}
 			// AppendLine added a newline after the last kept line, so strip it when the input had
 			// none; the length check skips this when no line was kept.
-			if( false == StringUtility.ToEnvironmentNewLine( aString ).EndsWith( Environment.NewLine ) &&
+			if( false == text.EndsWith( Environment.NewLine ) &&
 				Environment.NewLine.Length <= stringBuilder.Length )
 			{
 				stringBuilder.Remove( stringBuilder.Length - Environment.NewLine.Length , Environment.NewLine.Length ) ;

@@ -271,12 +271,12 @@ namespace TalvoTec.Judgements
 				{
 					aBuilder.Append("list has not item");
 				}
+				// Indexes are padded to the width of the last index; for example with 12 items
+				// index 3 gets 1 space, and multi-line items are indented 5 + 2 = 7.
+				var aWidth = (aList.Count - 1).ToString().Length;
 				aList.Enumerate(
 					(object anItem, ref int anIndex) =>
 					{
-						// Indexes are padded to the width of the last index; for example with 12
-						// items index 3 gets 1 space, and multi-line items are indented 5 + 2 = 7.
-						var aWidth = (aList.Count - 1).ToString().Length;
 						var aLength = aWidth - anIndex.ToString().Length;
 						var aMessage = CreateObjectString(anItem);
 						if(Judges.That(aMessage).IsMultiLine)aMessage = aMessage.ToIndented(5 + aWidth, false);
