@@ -62,7 +62,7 @@ namespace Windows.APIs.Gdi32.Tests
         /// Reads the text of the active window.
         /// </summary>
         [Test]
-        public void Test()
+        public void GetWindowText()
         {
             var handle = User32Api.GetActiveWindow();
             var text = new System.Text.StringBuilder();

@@ -4,22 +4,22 @@ using global::NUnit.Framework;
 namespace Windows.APIs.Kernel32.Tests
 {
     /// <summary>
-    /// Tests for <see cref="Kernel32ApiProvider"/>
+    /// Tests for <see cref="Kernel32Api"/>
     /// </summary>
     [TestFixture]
-    public class Kernel32ApiProviderTester
+    public class Kernel32ApiTester
     {
         [Test]
         public void GlobalMemoryStatusEx()
         {
             // Arrange.
-            var memoryeSatus = new MEMORYSTATUSEX();
+            var memoryStatus = new MEMORYSTATUSEX();
 
             // GlobalMemoryStatusEx requires dwLength set to the structure size before the call,
             // otherwise it fails.
-            memoryeSatus.dwLength = (uint)Marshal.SizeOf(memoryeSatus);
+            memoryStatus.dwLength = (uint)Marshal.SizeOf(memoryStatus);
 
-            Kernel32Api.GlobalMemoryStatusEx(ref memoryeSatus);
+            Kernel32Api.GlobalMemoryStatusEx(ref memoryStatus);
         }
     }
 }
