@@ -249,7 +249,7 @@ namespace BPMCalculator.Tests
 			using (Form aForm = new Form())
 			{
 				bool isThrown = false;
-				aForm.Paint += delegate(Object e, PaintEventArgs k)
+				aForm.Paint += delegate(Object sender, PaintEventArgs e)
 				{
 					if (!isThrown)
 					{
@@ -424,7 +424,7 @@ namespace BPMCalculator.Tests
 			Timer aTimer = new Timer();
 			_waitingTimers.Add(aTimer);
 			aTimer.Interval = 200;
-			aTimer.Tick += delegate(Object e, EventArgs k)
+			aTimer.Tick += delegate(Object sender, EventArgs e)
 			{
 				foreach (Form aForm in Application.OpenForms)
 				{

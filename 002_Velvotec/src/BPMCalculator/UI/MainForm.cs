@@ -26,7 +26,7 @@ namespace BPMCalculator.UI
 					_bpm1TapStampTimes = new List<DateTime>();
 					// Keeps at most four taps: once a fifth arrives the oldest is dropped, so the
 					// tempo follows the latest beats.
-					_bpm1TapStampTimes.ItemInserted += delegate(Object e, ListEventArgs<DateTime> k)
+					_bpm1TapStampTimes.ItemInserted += delegate(Object sender, ListEventArgs<DateTime> e)
 					{
 						if (4 < _bpm1TapStampTimes.Count)
 						{
@@ -45,7 +45,7 @@ namespace BPMCalculator.UI
 				if (_bpm2TapStampTimes == null)
 				{
 					_bpm2TapStampTimes = new List<DateTime>();
-					_bpm2TapStampTimes.ItemInserted += delegate(Object e, ListEventArgs<DateTime> k)
+					_bpm2TapStampTimes.ItemInserted += delegate(Object sender, ListEventArgs<DateTime> e)
 					{
 						if (4 < _bpm2TapStampTimes.Count)
 						{
@@ -71,15 +71,15 @@ namespace BPMCalculator.UI
 			}
 
 			DateTime aFirstTime = aTapStampTimes[0];
-			DateTime aSecondTime = aTapStampTimes[2];
+			DateTime aThirdTime = aTapStampTimes[2];
 
 			// The time of day is counted from the first tap's date, so a tap sequence that crosses
 			// midnight still gives a positive interval.
-			int anInterval = ((aSecondTime.Date - aFirstTime.Date).Days * 24 * 60 * 60 * 1000 +
-				aSecondTime.Hour * 60 * 60 * 1000 + 
-				aSecondTime.Minute * 60 * 1000 + 
-				aSecondTime.Second * 1000 +
-				aSecondTime.Millisecond) - 
+			int anInterval = ((aThirdTime.Date - aFirstTime.Date).Days * 24 * 60 * 60 * 1000 +
+				aThirdTime.Hour * 60 * 60 * 1000 + 
+				aThirdTime.Minute * 60 * 1000 + 
+				aThirdTime.Second * 1000 +
+				aThirdTime.Millisecond) - 
 				(aFirstTime.Hour * 60 * 60 * 1000 + 
 				aFirstTime.Minute * 60 * 1000 + 
 				aFirstTime.Second * 1000 + 
@@ -218,7 +218,7 @@ namespace BPMCalculator.UI
 		public MainForm()
 		{
 			InitializeComponent();
-            Shown += delegate(Object e, EventArgs k)
+            Shown += delegate(Object sender, EventArgs e)
             {
                 FormExtender.SetForegroundWindow(this);
             };

@@ -122,7 +122,7 @@ namespace Velvotec.Applications.BPMCalculator
 					_mainForm = new MainForm();
                     // This runs after MainForm's own Shown handler, which brings the window to the
                     // foreground.
-                    _mainForm.Shown += delegate(Object e, EventArgs k)
+                    _mainForm.Shown += delegate(Object sender, EventArgs e)
                     {
                         FormExtender.Active(_mainForm);
                     };
@@ -172,13 +172,13 @@ namespace Velvotec.Applications.BPMCalculator
 		}
 		#endregion
 		#region アバウトフォーム
-		private static Libraries.UI.AboutForm AboutForm
+		private static AboutForm AboutForm
         {
             get 
             {
                 if(_aboutForm == null)
                 {
-                    _aboutForm = new Libraries.UI.AboutForm(ApplicationName,Version.ToString(),ApplicationUri.ToString(), Assembly.GetExecutingAssembly(), Resources.ApplicationBitmap);
+                    _aboutForm = new AboutForm(ApplicationName,Version.ToString(),ApplicationUri.ToString(), Assembly.GetExecutingAssembly(), Resources.ApplicationBitmap);
                 }
                 return _aboutForm;
             }
@@ -213,7 +213,6 @@ namespace Velvotec.Applications.BPMCalculator
 
         public static void Start()
         {
-			Boolean aFlag = IsDebugging;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

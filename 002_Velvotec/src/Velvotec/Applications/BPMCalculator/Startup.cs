@@ -30,35 +30,35 @@ namespace Velvotec.Applications.BPMCalculator {
     /// <param name="someArguments">
     /// Argument
     /// </param>
-    [STAThread()]
+    [STAThread]
     public static void Main(String[] someArguments) {
-      Application.ThreadException += ((Object sender, ThreadExceptionEventArgs anArgument) => {
+      Application.ThreadException += (Object sender, ThreadExceptionEventArgs anArgument) => {
         Manager.ShowExceptionMessage(anArgument.Exception);
-      });
-      List<String> scArguments = new List<String>(someArguments);
+      };
+      List<String> anArgumentList = new List<String>(someArguments);
       // Only the first argument is checked, case-insensitively; debug mode starts without the
       // single-instance check.
-      if ((scArguments.HasItem && (scArguments[0].ToLower() == "/debugging"))) {
+      if (anArgumentList.HasItem && anArgumentList[0].ToLower() == "/debugging") {
         Manager.IsDebugging = true;
         Startup.makeChannel();
         Manager.Start();
         return;
       }
       // Resets and saves the settings, then exits without showing the window.
-      if ((scArguments.HasItem && (scArguments[0].ToLower() == "/resetsettings"))) {
+      if (anArgumentList.HasItem && anArgumentList[0].ToLower() == "/resetsettings") {
         Manager.Settings.Reset();
         Manager.Settings.Save();
         return;
       }
       // With any other arguments a running copy is handed them and this launch exits; without
       // one, this launch takes them itself and starts the window.
-      if (scArguments.HasItem) {
+      if (anArgumentList.HasItem) {
         if (Startup.ExistsProcess()) {
-          Startup.sendMessage(scArguments);
+          Startup.sendMessage(anArgumentList);
           return;
         }
         Startup.makeChannel();
-        Startup.sendMessage(scArguments);
+        Startup.sendMessage(anArgumentList);
         Manager.Start();
         return;
       }
@@ -71,28 +71,26 @@ namespace Velvotec.Applications.BPMCalculator {
     }
     
     private static void sendMessage(List<String> someArguments) {
-      if ((Startup.SupportArguments == false)) {
+      if (Startup.SupportArguments == false) {
         return;
       }
       IpcClientChannel channel = new IpcClientChannel();
       ChannelServices.RegisterChannel(channel, true);
       String uri = "";
-      if ((Manager.Directory.Name.ToLower() == "debugging")) {
-        uri = ("ipc://" 
-              + (Manager.ApplicationName.ToLower() + "debugging/message"));
+      if (Manager.Directory.Name.ToLower() == "debugging") {
+        uri = "ipc://" + Manager.ApplicationName.ToLower() + "debugging/message";
       }
       else {
-        uri = ("ipc://" 
-              + (Manager.ApplicationName.ToLower() + "/message"));
+        uri = "ipc://" + Manager.ApplicationName.ToLower() + "/message";
       }
-      RemoteMessage obj = ((RemoteMessage)(Activator.GetObject(typeof(RemoteMessage), uri)));
-      foreach (String scArgument in someArguments) {
-        obj.Send(scArgument);
+      RemoteMessage obj = (RemoteMessage)Activator.GetObject(typeof(RemoteMessage), uri);
+      foreach (String anArgument in someArguments) {
+        obj.Send(anArgument);
       }
     }
     
     private static void makeChannel() {
-      if ((Startup.SupportArguments == false)) {
+      if (Startup.SupportArguments == false) {
         return;
       }
       // A zero lease time means the published object's lease never expires, so it stays reachable
@@ -101,7 +99,7 @@ namespace Velvotec.Applications.BPMCalculator {
       LifetimeServices.RenewOnCallTime = TimeSpan.Zero;
       String name = "";
       if (Manager.IsDebugging) {
-        name = (Manager.ApplicationName.ToLower() + "debugging");
+        name = Manager.ApplicationName.ToLower() + "debugging";
       }
       else {
         name = Manager.ApplicationName.ToLower();
@@ -111,9 +109,9 @@ namespace Velvotec.Applications.BPMCalculator {
       RemoteMessage remoteObject = new RemoteMessage();
       // Published under "message", the path that sendMessage appends to the port name.
       RemotingServices.Marshal(remoteObject, "message", typeof(RemoteMessage));
-      remoteObject.RecivedMessage += ((String aMessage) => {
+      remoteObject.RecivedMessage += (String aMessage) => {
         aMessage.ToLower().StartsWith("/setting");
-      });
+      };
     }
     
     private static Boolean ExistsProcess() {

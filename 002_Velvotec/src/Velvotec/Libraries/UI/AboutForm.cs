@@ -31,7 +31,7 @@ namespace Velvotec.Libraries.UI
 			aLinkLabel.Name = "mySiteLinkLabel";
 			aLinkLabel.AutoSize = true;
 			aLinkLabel.Text = anUri;
-			aLinkLabel.LinkClicked += delegate(Object e, LinkLabelLinkClickedEventArgs k)
+			aLinkLabel.LinkClicked += delegate(Object sender, LinkLabelLinkClickedEventArgs e)
 			{
 				Process.Start(anUri);
 			};
