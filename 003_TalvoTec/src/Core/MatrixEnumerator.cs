@@ -9,14 +9,14 @@ namespace TalvoTec.Core
     /// <summary>
     /// 2次元配列を列挙するEnumeratorです。
     /// </summary>
-    /// <typeparam name="TSell">2次元配列の型です。</typeparam>
+    /// <typeparam name="TCell">2次元配列の型です。</typeparam>
     /// <remarks>
     ///     <para>2次元配列はIEnumerableをラップして実装されています。</para>
     /// </remarks>
     /// <changeLog>
     ///      <change v="1.3.0.0" day="2006/06/08">Y軸のEnumerator機能に対応しました。</change>
     /// </changeLog>
-    internal class MatrixEnumerator<TSell> : IEnumerator<TSell>
+    internal class MatrixEnumerator<TCell> : IEnumerator<TCell>
     {
 
         #region Field
@@ -34,7 +34,7 @@ namespace TalvoTec.Core
         /// <summary>
         /// 列挙の対象となる二次元配列です。
         /// </summary>
-        private TSell[,] _targetMap;
+        private TCell[,] _targetMap;
 
         #endregion
 
@@ -49,7 +49,7 @@ namespace TalvoTec.Core
         /// MatrixEnumeratorクラスの新しいインスタンスを初期化します。
         /// </summary>
         /// </overloads>
-        public MatrixEnumerator(TSell[,] aTargetMap)
+        public MatrixEnumerator(TCell[,] aTargetMap)
         {
             // Only rank 2 is accepted, so every index below is read as [row, column], with Y as
             // row and X as column.
@@ -106,10 +106,10 @@ namespace TalvoTec.Core
             // There is no bounds guard: read before the first MoveNext (X = -1) or after the end,
             // this indexer throws.
             get { return TargetMap[Y, X]; }
-            set { TargetMap[Y, X] = (TSell)value; }
+            set { TargetMap[Y, X] = (TCell)value; }
         }
 
-        public TSell CurrentSell
+        public TCell CurrentCell
         {
             get { return TargetMap[Y, X]; }
             set { TargetMap[Y, X] = value; }
@@ -140,7 +140,7 @@ namespace TalvoTec.Core
         /// 列挙されるセルの配列を取得します。
         /// </summary>
         /// <value>列挙の対象となっているセルの配列。</value>
-        public TSell[,] TargetMap
+        public TCell[,] TargetMap
         {
             get { return _targetMap; }
         }
@@ -156,24 +156,24 @@ namespace TalvoTec.Core
         /// 読み取りがされる配列用のデリゲートを実行します。
         /// </summary>
         /// <param name="anEnumerate">列挙を行うデリゲート。</param>
-        public void Enumerate( MatrixEnumerate<TSell> anEnumerate)
+        public void Enumerate( MatrixEnumerate<TCell> anEnumerate)
         {
             Expects.ForArgument.That(anEnumerate, "anEnumerate").IsNotNull();
 
             // A separate enumerator walks the map, so this instance's own X and Y are never moved
             // by Enumerate.
-            MatrixEnumerator<TSell> e = new MatrixEnumerator<TSell>(TargetMap);
+            MatrixEnumerator<TCell> e = new MatrixEnumerator<TCell>(TargetMap);
             while (e.MoveNext())
             {
                 int x = e.X;
                 int y = e.Y;
-                TSell t = e.CurrentSell;
+                TCell t = e.CurrentCell;
                 // The delegate may rewrite the cell and both indexes; the value is stored back
                 // first, then the new position is used by the next MoveNext.
                 anEnumerate(ref t, ref x, ref y);
                 // The value is written back to the cell at the old X and Y, before any index
                 // change from the delegate takes effect.
-                e.CurrentSell = t;
+                e.CurrentCell = t;
                 if (e.X != x) e.X = x;
                 if (e.Y != y) e.Y = y;
             }
@@ -244,9 +244,9 @@ namespace TalvoTec.Core
 
 
 
-        #region Implementation of IEnumerator<TSell>
+        #region Implementation of IEnumerator<TCell>
 
-        TSell IEnumerator<TSell>.Current => TargetMap[Y, X];
+        TCell IEnumerator<TCell>.Current => TargetMap[Y, X];
 
         #endregion
 

@@ -368,9 +368,9 @@ namespace TalvoTec.Judgements {
             bool lIsEqual = true;
             // aX and aY index the sample lists, not pixels; each map cell is compared with the
             // pixel at its sampled position.
-            lEnumerator.Enumerate(delegate(ref Color aSell, ref int aX, ref int aY) {
+            lEnumerator.Enumerate(delegate(ref Color aCell, ref int aX, ref int aY) {
                 ColorJudge lJudge = new ColorJudge(TargetBitmap.GetPixel(lColumnXs[aX], lLineYs[aY]), String.Empty);
-                if (!lJudge.Is(aSell)) {
+                if (!lJudge.Is(aCell)) {
                     OnFailedInfoChanged(CreateExpectedMessage("equivalent to relative map", aColorMap));
 
                     lIsEqual = false;
