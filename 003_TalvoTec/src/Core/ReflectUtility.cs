@@ -58,9 +58,9 @@ namespace TalvoTec.Core {
         /// <summary>
         /// 実行アセンブリを表すdirectoryを返します。
         /// </summary>
-        public static DirectoryInfo GetDirectoryInfo( Assembly aSoueceAssembly )
+        public static DirectoryInfo GetDirectoryInfo( Assembly aSourceAssembly )
         {
-            return GetFileInfo( aSoueceAssembly ).Directory ;
+            return GetFileInfo( aSourceAssembly ).Directory ;
         }
 
         /// <summary>

@@ -33,21 +33,21 @@ namespace TalvoTec.Core {
             if(anObject == null) {
                 return false;
             }
-            Type _typeOf = anObject.GetType();
+            Type type = anObject.GetType();
 
             // Only the exact listed types count; char, bool, enums and nullable wrappers return
             // false.
-            if(_typeOf == typeof(byte) ||
-                _typeOf == typeof(sbyte) ||
-                _typeOf == typeof(short) ||
-                _typeOf == typeof(int) ||
-                _typeOf == typeof(long) ||
-                _typeOf == typeof(ushort) ||
-                _typeOf == typeof(uint) ||
-                _typeOf == typeof(ulong) ||
-                _typeOf == typeof(float) ||
-                _typeOf == typeof(double) ||
-                _typeOf == typeof(decimal)) {
+            if(type == typeof(byte) ||
+                type == typeof(sbyte) ||
+                type == typeof(short) ||
+                type == typeof(int) ||
+                type == typeof(long) ||
+                type == typeof(ushort) ||
+                type == typeof(uint) ||
+                type == typeof(ulong) ||
+                type == typeof(float) ||
+                type == typeof(double) ||
+                type == typeof(decimal)) {
                 return true;
             }
             return false;
@@ -106,12 +106,12 @@ namespace TalvoTec.Core {
                 return anAliasTypeName;
             }
 
-            Boolean isArraySettigns = false;
+            Boolean isArray = false;
             // The test is Contains, but only the last two characters are cut, so "int[]" becomes
             // "int", while "int[][]" becomes "int[]" and falls through to the default case
             // unchanged.
             if(anAliasTypeName.Contains("[]")) {
-                isArraySettigns = true;
+                isArray = true;
                 anAliasTypeName = anAliasTypeName.Substring(0, anAliasTypeName.Length - "[]".Length);
             }
 
@@ -170,7 +170,7 @@ namespace TalvoTec.Core {
             }
 
             // The array suffix is put back after mapping, so "int[]" becomes "System.Int32[]".
-            if(isArraySettigns) {
+            if(isArray) {
                 returnValue += "[]";
             }
             return returnValue;
