@@ -351,11 +351,11 @@ namespace TalvoTec.Core
 				.InstanceIsCreated();
 			#endregion
 
-			ListModel<T> anGList = new ListModel<T>();
+			ListModel<T> aGenericList = new ListModel<T>();
 			foreach( T anItem in aList ){
-				anGList.Add(anItem);
+				aGenericList.Add(anItem);
 			}
-			return anGList;
+			return aGenericList;
 		}
 		#endregion
 
@@ -430,11 +430,11 @@ namespace TalvoTec.Core
 		/// <returns>内容をコピーした ListModel</returns>
 		public static ListModel<object> CreateList(System.Collections.IEnumerable aList)
 		{
-			ListModel<object> anCopingList = new ListModel<object>();
+			ListModel<object> aCopiedList = new ListModel<object>();
 			foreach( object anItem in aList ){
-				anCopingList.Add(anItem);
+				aCopiedList.Add(anItem);
 			}
-			return anCopingList;
+			return aCopiedList;
 		}
 
 
@@ -1388,7 +1388,7 @@ namespace TalvoTec.Core
 		{
 			string aString = GetType() + Environment.NewLine;
 
-			StringBuilder aList = new StringBuilder();
+			StringBuilder aBuilder = new StringBuilder();
 			if( HasItem ){
 				// Indexes are padded with spaces to the width of Count so the columns line up; for
 				// example Count 12 pads index 3 to " 3".
@@ -1402,22 +1402,22 @@ namespace TalvoTec.Core
 						= StringUtility.GetRepeated(" ", aMaxDigitNo - aDigitNo)
 						+ index;
 
-					aList.Append("[ "+ aIndex +" ] ");
+					aBuilder.Append("[ "+ aIndex +" ] ");
 
 					if( anItem == null ){
-						aList.AppendLine("<null>");
+						aBuilder.AppendLine("<null>");
 					}else{
 						// Continuation lines of multi-line items are indented to the column after
 						// "[ n ] ", which is 5 characters plus the digit width.
-						aList.AppendLine( StringUtility.ToIndented(anItem.ToString(),5 + aMaxDigitNo,false) );
+						aBuilder.AppendLine( StringUtility.ToIndented(anItem.ToString(),5 + aMaxDigitNo,false) );
 					}
 				}
 			}else{
-				aList.AppendLine("    < list dont have item >");
+				aBuilder.AppendLine("    < list dont have item >");
 			}
 
 			aString += Environment.NewLine
-				+ StringUtility.ToIndented(aList.ToString(),4,true);
+				+ StringUtility.ToIndented(aBuilder.ToString(),4,true);
 
 			return aString;
 		}
