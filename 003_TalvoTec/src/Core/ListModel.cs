@@ -62,10 +62,7 @@ namespace TalvoTec.Core
 			// with their defaults; no handlers exist yet during deserialization.
 			Int32 aCount = (Int32)anInfo.GetValue("Count", typeof(Int32));
 			for( Int32 index = 0 ; index < aCount ; index++ ){
-				TItem anItem
-					= (TItem)anInfo.GetValue("TItem" + index
-					, typeof(TItem));
-				Add( anItem );
+				Add( (TItem)anInfo.GetValue("TItem" + index, typeof(TItem)) );
 			}
 		}
 		#endregion
@@ -522,8 +519,7 @@ namespace TalvoTec.Core
 		/// <returns>自身のコピー</returns>
 		public ListModel<TItem> Clone()
 		{
-			ListModel<TItem> anClone = new ListModel<TItem>(this);
-			return anClone;
+			return new ListModel<TItem>(this);
 		}
 
 
@@ -1060,9 +1056,7 @@ namespace TalvoTec.Core
 			int aCount = 0;
 
 			for( int index = 0 ; index < Count; index++ ){
-				TItem anItem = this[index];
-
-				if( aPredicate(anItem) == true ){
+				if( aPredicate(this[index]) == true ){
 					RemoveAt(index);
 					aCount ++;
 					// Steps back after a removal because the next element has moved into the
@@ -1498,7 +1492,7 @@ namespace TalvoTec.Core
 
 			// For example 3 matches out of 4 gives 0.75; aPercentage is a fraction from 0 to 1,
 			// not a value out of 100.
-			float aCurrentPercentage = ((float)aCount / (float)Count);
+			float aCurrentPercentage = ((float)aCount / Count);
 			return ( aPercentage <= aCurrentPercentage );
 		}
 		#endregion
