@@ -301,12 +301,10 @@ namespace TalvoTec.Judgements
     public bool IsSubsetOf(IEnumerable aSourceList)
     {
       // A null argument is reported through Expects.ForArgument.
-      Expects.ForArgument.That((object)aSourceList, "aSourceList").IsNotNull();
+      Expects.ForArgument.That(aSourceList, "aSourceList").IsNotNull();
 
       // The non-generic list is copied into a ListModel and then passed to the generic overload.
-      ListModel<object> expectedList = ListModel<object>.CreateList(aSourceList);
-
-      return IsSubsetOf(expectedList);
+      return IsSubsetOf(ListModel<object>.CreateList(aSourceList));
     }
 
     /// <summary>
@@ -323,7 +321,7 @@ namespace TalvoTec.Judgements
     /// </returns>
     public bool IsSubsetOf(IEnumerable<object> aSourceList)
     {
-      Expects.ForArgument.That((object)aSourceList, "aSourceList").IsNotNull();
+      Expects.ForArgument.That(aSourceList, "aSourceList").IsNotNull();
 
       if (IsNull)
       {
@@ -365,7 +363,7 @@ namespace TalvoTec.Judgements
     public bool IsEquivalentTo(IEnumerable anExpectedList)
     {
       // The argument check uses InstanceIsCreated here, while the generic overload uses IsNotNull.
-      Expects.ForArgument.That((object)anExpectedList, "anExpectedList").InstanceIsCreated();
+      Expects.ForArgument.That(anExpectedList, "anExpectedList").InstanceIsCreated();
 
       if (IsNull)
       {
@@ -409,7 +407,7 @@ namespace TalvoTec.Judgements
     /// </returns>
     public bool IsEquivalentTo(IEnumerable<object> anExpectedList)
     {
-      Expects.ForArgument.That((object)anExpectedList, "anExpectedList").IsNotNull();
+      Expects.ForArgument.That(anExpectedList, "anExpectedList").IsNotNull();
 
       ListModel<object> tmpExpectedList = new ListModel<object>(anExpectedList);
 
@@ -453,11 +451,9 @@ namespace TalvoTec.Judgements
     /// </returns>
     public bool IsNotSubsetOf(IEnumerable aSourceList)
     {
-      Expects.ForArgument.That((object)aSourceList, "aSourceList").IsNotNull();
+      Expects.ForArgument.That(aSourceList, "aSourceList").IsNotNull();
 
-      ListModel<object> tmpSourceList = ListModel<object>.CreateList(aSourceList);
-
-      return IsNotSubsetOf(tmpSourceList);
+      return IsNotSubsetOf(ListModel<object>.CreateList(aSourceList));
     }
 
     /// <summary>
@@ -474,7 +470,7 @@ namespace TalvoTec.Judgements
     /// </returns>
     public bool IsNotSubsetOf(IEnumerable<object> aSourceList)
     {
-      Expects.ForArgument.That((object)aSourceList, "aSourceList").IsNotNull();
+      Expects.ForArgument.That(aSourceList, "aSourceList").IsNotNull();
 
       // IsSubsetOf raises its own failure message first, and "not subset of" then replaces it.
       if (IsNull || IsSubsetOf(aSourceList))
@@ -575,7 +571,7 @@ namespace TalvoTec.Judgements
     public bool ContainsAll(IEnumerable anExpectedList)
     {
       // Uses Expects.That rather than Expects.ForArgument.That, unlike the sibling methods.
-      Expects.That((object)anExpectedList, "anExpectedList").IsNotNull();
+      Expects.That(anExpectedList, "anExpectedList").IsNotNull();
 
       return ContainsAll(ListModel<object>.CreateList(anExpectedList));
     }
@@ -593,7 +589,7 @@ namespace TalvoTec.Judgements
     /// </returns>
     public bool ContainsAll(IEnumerable<object> anExpectedList)
     {
-      Expects.ForArgument.That((object)anExpectedList, "anExpectedList").IsNotNull();
+      Expects.ForArgument.That(anExpectedList, "anExpectedList").IsNotNull();
 
       if (IsNull)
       {
@@ -656,7 +652,7 @@ namespace TalvoTec.Judgements
     /// </returns>
     public virtual bool NotContainsAll(IEnumerable aProhibitedList)
     {
-      Expects.ForArgument.That((object)aProhibitedList, "aProhibitedList").InstanceIsCreated();
+      Expects.ForArgument.That(aProhibitedList, "aProhibitedList").InstanceIsCreated();
 
       return NotContainsAll(ListModel<object>.CreateList(aProhibitedList));
     }
@@ -674,7 +670,7 @@ namespace TalvoTec.Judgements
     /// </returns>
     public bool NotContainsAll(IEnumerable<object> aProhibitedList)
     {
-      Expects.ForArgument.That((object)aProhibitedList, "aProhibitedList").IsNotNull();
+      Expects.ForArgument.That(aProhibitedList, "aProhibitedList").IsNotNull();
 
       if (IsNull)
       {
