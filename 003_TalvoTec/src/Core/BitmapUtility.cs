@@ -148,10 +148,9 @@ namespace TalvoTec.Core
             {
                 for (int x = 0; x < aBitmap.Width; x++)
                 {
-                    Color cc = aBitmap.GetPixel(x, y);
                     // Each pixel name gets a trailing space; the loop below cuts the last one off
                     // each row.
-                    sb.Append(TalvoTecColorUtility.GetOmmitedColorName(cc) + " ");
+                    sb.Append(TalvoTecColorUtility.GetOmmitedColorName(aBitmap.GetPixel(x, y)) + " ");
                 }
                 // Drops the space after the last pixel of the row. This relies on the row having
                 // at least one pixel, which the width check above makes sure of.

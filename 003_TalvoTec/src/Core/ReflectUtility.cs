@@ -137,8 +137,7 @@ namespace TalvoTec.Core {
             Type[] types = aSourceAssembly.GetTypes();
             List<MethodInfo> retMethodInfos = new List<MethodInfo>();
             foreach( Type type in types ){
-                MethodInfo[] methodInfos = type.GetMethods(BindingFlags.Static|BindingFlags.Public|BindingFlags.NonPublic);
-                retMethodInfos.AddRange( methodInfos );
+                retMethodInfos.AddRange( type.GetMethods(BindingFlags.Static|BindingFlags.Public|BindingFlags.NonPublic) );
             }
             return retMethodInfos;
         }

@@ -114,8 +114,7 @@ namespace TalvoTec.Core
 			{
 				for(int aWidthIndex = 0; aWidthIndex < aMapWidth; aWidthIndex++)
 				{
-					var aColor = aBitmap.GetPixel(aWidthIndex, aHeightIndex);
-					aSourceSb.Append(TalvoTecColorUtility.GetOmmitedColorName(aColor) + " ");
+					aSourceSb.Append(TalvoTecColorUtility.GetOmmitedColorName(aBitmap.GetPixel(aWidthIndex, aHeightIndex)) + " ");
 				}
 				// This drops the trailing space after each row; an empty row would fail here
 				// because the length would be zero.
