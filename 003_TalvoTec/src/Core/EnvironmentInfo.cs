@@ -59,11 +59,11 @@ namespace TalvoTec.Core {
         /// <summary>取得可能なVisualStudioが使用しているデバッグ状態を返す</summary>
         private static void updateIsDebuggingProperty() {
             DTE dte = null;
-            bool isNotFound = false;
+            bool isFound = false;
             // Versions are tried upward from 5.0 in steps of 0.1, for example
             // "VisualStudio.DTE.5.0", "5.1", and so on; the first running instance found wins.
             double versionNo = 5.0;
-            while (!isNotFound) {
+            while (!isFound) {
                 try {
                     // Past 20.0 the search gives up and reports a non-debug build, leaving
                     // ActiveConfigName null.
@@ -78,7 +78,7 @@ namespace TalvoTec.Core {
                     if (dte == null) {
                         throw new Exception();
                     }
-                    isNotFound = true;
+                    isFound = true;
                 } catch {
                     // Any failure, including a missing registration, just moves on to the next
                     // version number.

@@ -48,8 +48,8 @@ namespace TalvoTec.Core
 			{
 				// Reached only for types that have a GetEnumerator member without implementing
 				// IEnumerable.
-				var binder = (IEnumerator)aListObject.GetType().InvokeMember("GetEnumerator", BindingFlags.InvokeMethod, null, aListObject, null);
-				while (binder.MoveNext()) result.Add(binder.Current);
+				var enumerator = (IEnumerator)aListObject.GetType().InvokeMember("GetEnumerator", BindingFlags.InvokeMethod, null, aListObject, null);
+				while (enumerator.MoveNext()) result.Add(enumerator.Current);
 			}
 			return result;
 		}
