@@ -341,9 +341,9 @@ namespace TalvoTec.Judgements
             }
         }
         /// <summary>
-        /// 文字列がANCIIコードの文字のみで形成されているかどうかを取得します。
+        /// 文字列がASCIIコードの文字のみで形成されているかどうかを取得します。
         /// </summary>
-        /// <value>nullあるいはANCII以外の文字を含む場合はfalse。それ以外はtrue。</value>
+        /// <value>nullあるいはASCII以外の文字を含む場合はfalse。それ以外はtrue。</value>
         public bool ContainsAsciiCharacterOnly
         {
             get
