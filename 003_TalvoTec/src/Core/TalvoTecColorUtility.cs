@@ -76,12 +76,12 @@ namespace TalvoTec.Core {
         public static Color[,] CreateColorMap( Bitmap aBitmap ) {
             Expects.ForArgument.That(aBitmap,"aBitmap").IsNotNull();
 
-            // Indexed [row,column]: the loop variable y walks columns and x walks rows, so
-            // ret[x,y] is the pixel at column y, row x.
+            // Indexed [row,column]: the loop variable x walks columns and y walks rows, so
+            // ret[y,x] is the pixel at column x, row y.
             Color[,] ret = new Color[aBitmap.Height,aBitmap.Width];
-            for( int y = 0 ; y < aBitmap.Width ; y++ ){
-                for( int x = 0 ; x < aBitmap.Height ; x++ ){
-                    ret[x,y] = aBitmap.GetPixel(y,x);
+            for( int x = 0 ; x < aBitmap.Width ; x++ ){
+                for( int y = 0 ; y < aBitmap.Height ; y++ ){
+                    ret[y,x] = aBitmap.GetPixel(x,y);
                 }            
             }
             return ret;
