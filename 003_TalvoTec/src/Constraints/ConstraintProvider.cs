@@ -851,10 +851,9 @@ namespace TalvoTec.Constraints
         /// </summary>
         internal static ConstraintProvider CreateForAssertionConstraints()
         {
-            var constraintProvider = new ConstraintProvider(true,
-                                                            (source, e) =>
-                                                            { throw new AssertionFailedException(e.Message); });
-            return constraintProvider;
+            return new ConstraintProvider(true,
+                                          (source, e) =>
+                                          { throw new AssertionFailedException(e.Message); });
         }
 
         /// <summary>
@@ -863,10 +862,9 @@ namespace TalvoTec.Constraints
         /// </summary>
         internal static ConstraintProvider CreateForArgumentsAssertionConstraints()
         {
-            var constraintProvider = new ConstraintProvider(true,
-                                                            (source, e) =>
-                                                            { throw new ArgumentException(e.Message, e.TargetName); });
-            return constraintProvider;
+            return new ConstraintProvider(true,
+                                          (source, e) =>
+                                          { throw new ArgumentException(e.Message, e.TargetName); });
         }
 
         /// <summary>
@@ -875,9 +873,8 @@ namespace TalvoTec.Constraints
         /// </summary>
         internal static ConstraintProvider CreateForEnvironmentConstraints()
         {
-            var constraintProvider = new ConstraintProvider(false,
-                                                            (source, e) => { throw new InvalidOperationException(e.Message); });
-            return constraintProvider;
+            return new ConstraintProvider(false,
+                                          (source, e) => { throw new InvalidOperationException(e.Message); });
         }
 
         /// <summary>
@@ -886,10 +883,9 @@ namespace TalvoTec.Constraints
         /// </summary>
         internal static ConstraintProvider CreateForArgumentConstraints()
         {
-            var constraintProvider = new ConstraintProvider(false,
-                                                            (source, e) =>
-                                                            { throw new ArgumentException(e.Message, e.TargetName); });
-            return constraintProvider;
+            return new ConstraintProvider(false,
+                                          (source, e) =>
+                                          { throw new ArgumentException(e.Message, e.TargetName); });
         }
 
         #endregion
