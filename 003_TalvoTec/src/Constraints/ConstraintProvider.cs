@@ -169,11 +169,11 @@ namespace TalvoTec.Constraints
                 // The shared singleton has no handler attached, so checks made on it never raise.
                 return NullObjectConstraint.Instance;
             }
-            IObjectConstraint provider = new ObjectConstraint(aTargetObject, aTargetName);
+            IObjectConstraint aConstraint = new ObjectConstraint(aTargetObject, aTargetName);
             // Subscribing the provider's handler is what turns a failed check into the exception
             // chosen by the factory method.
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -196,11 +196,11 @@ namespace TalvoTec.Constraints
                 // With assertions off the value is never judged, so a false here passes silently.
                 return;
             }
-            IBooleanConstraint provider = new BooleanConstraint(aTargetBoolean, aTargetName);
-            provider.Failed += this.FailedEventHandler;
+            IBooleanConstraint aConstraint = new BooleanConstraint(aTargetBoolean, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
             // The handler is subscribed before IsTrue runs; reversing the order would let a
             // failure go unreported.
-            provider.IsTrue();
+            aConstraint.IsTrue();
         }
 
         /// <summary>
@@ -220,11 +220,11 @@ namespace TalvoTec.Constraints
             {
                 return NullCharConstraint.Instance;
             }
-            ICharConstraint provider = new CharConstraint(aTargetChar, aTargetName);
+            ICharConstraint aConstraint = new CharConstraint(aTargetChar, aTargetName);
             // Each call makes a new constraint and subscribes once, so the handler never stacks up
             // on one instance.
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -244,9 +244,9 @@ namespace TalvoTec.Constraints
             {
                 return NullStringConstraint.Instance;
             }
-            IStringConstraint provider = new StringConstraint(aTargetString, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IStringConstraint aConstraint = new StringConstraint(aTargetString, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -268,9 +268,9 @@ namespace TalvoTec.Constraints
             }
             // All numeric overloads pass their value to the same NumberConstraint, so one
             // interface covers every integer, floating and decimal type.
-            INumberConstraint provider = new NumberConstraint(aTargetNumber, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            INumberConstraint aConstraint = new NumberConstraint(aTargetNumber, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -290,9 +290,9 @@ namespace TalvoTec.Constraints
             {
                 return NullNumberConstraint.Instance;
             }
-            INumberConstraint provider = new NumberConstraint(aTargetNumber, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            INumberConstraint aConstraint = new NumberConstraint(aTargetNumber, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -312,9 +312,9 @@ namespace TalvoTec.Constraints
             {
                 return NullNumberConstraint.Instance;
             }
-            INumberConstraint provider = new NumberConstraint(aTargetNumber, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            INumberConstraint aConstraint = new NumberConstraint(aTargetNumber, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -334,9 +334,9 @@ namespace TalvoTec.Constraints
             {
                 return NullNumberConstraint.Instance;
             }
-            INumberConstraint provider = new NumberConstraint(aTargetNumber, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            INumberConstraint aConstraint = new NumberConstraint(aTargetNumber, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -356,9 +356,9 @@ namespace TalvoTec.Constraints
             {
                 return NullNumberConstraint.Instance;
             }
-            INumberConstraint provider = new NumberConstraint(aTargetNumber, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            INumberConstraint aConstraint = new NumberConstraint(aTargetNumber, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -378,9 +378,9 @@ namespace TalvoTec.Constraints
             {
                 return NullNumberConstraint.Instance;
             }
-            INumberConstraint provider = new NumberConstraint(aTargetNumber, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            INumberConstraint aConstraint = new NumberConstraint(aTargetNumber, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -400,9 +400,9 @@ namespace TalvoTec.Constraints
             {
                 return NullNumberConstraint.Instance;
             }
-            INumberConstraint provider = new NumberConstraint(aTargetNumber, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            INumberConstraint aConstraint = new NumberConstraint(aTargetNumber, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -422,9 +422,9 @@ namespace TalvoTec.Constraints
             {
                 return NullNumberConstraint.Instance;
             }
-            INumberConstraint provider = new NumberConstraint(aTargetNumber, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            INumberConstraint aConstraint = new NumberConstraint(aTargetNumber, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -444,9 +444,9 @@ namespace TalvoTec.Constraints
             {
                 return NullNumberConstraint.Instance;
             }
-            INumberConstraint provider = new NumberConstraint(aTargetNumber, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            INumberConstraint aConstraint = new NumberConstraint(aTargetNumber, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -466,9 +466,9 @@ namespace TalvoTec.Constraints
             {
                 return NullNumberConstraint.Instance;
             }
-            INumberConstraint provider = new NumberConstraint(aTargetNumber, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            INumberConstraint aConstraint = new NumberConstraint(aTargetNumber, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -488,9 +488,9 @@ namespace TalvoTec.Constraints
             {
                 return NullNumberConstraint.Instance;
             }
-            INumberConstraint provider = new NumberConstraint(aTargetNumber, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            INumberConstraint aConstraint = new NumberConstraint(aTargetNumber, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -510,9 +510,9 @@ namespace TalvoTec.Constraints
             {
                 return NullDateTimeConstraint.Instance;
             }
-            IDateTimeConstraint provider = new DateTimeConstraint(aTargetDateTime, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IDateTimeConstraint aConstraint = new DateTimeConstraint(aTargetDateTime, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -532,9 +532,9 @@ namespace TalvoTec.Constraints
             {
                 return NullSizeConstraint.Instance;
             }
-            ISizeConstraint provider = new SizeConstraint(aTargetSize, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            ISizeConstraint aConstraint = new SizeConstraint(aTargetSize, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -554,9 +554,9 @@ namespace TalvoTec.Constraints
             {
                 return NullSizeConstraint.Instance;
             }
-            ISizeConstraint provider = new SizeConstraint(aTargetSize, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            ISizeConstraint aConstraint = new SizeConstraint(aTargetSize, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -576,9 +576,9 @@ namespace TalvoTec.Constraints
             {
                 return NullPointConstraint.Instance;
             }
-            IPointConstraint provider = new PointConstraint(aTargetPoint, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IPointConstraint aConstraint = new PointConstraint(aTargetPoint, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -598,9 +598,9 @@ namespace TalvoTec.Constraints
             {
                 return NullPointConstraint.Instance;
             }
-            IPointConstraint provider = new PointConstraint(aTargetPoint, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IPointConstraint aConstraint = new PointConstraint(aTargetPoint, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -620,9 +620,9 @@ namespace TalvoTec.Constraints
             {
                 return NullRectangleConstraint.Instance;
             }
-            IRectangleConstraint provider = new RectangleConstraint(aTargetRectangle, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IRectangleConstraint aConstraint = new RectangleConstraint(aTargetRectangle, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -642,9 +642,9 @@ namespace TalvoTec.Constraints
             {
                 return NullRectangleConstraint.Instance;
             }
-            IRectangleConstraint provider = new RectangleConstraint(aTargetRectangleF, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IRectangleConstraint aConstraint = new RectangleConstraint(aTargetRectangleF, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -664,9 +664,9 @@ namespace TalvoTec.Constraints
             {
                 return NullTypeConstraint.Instance;
             }
-            ITypeConstraint provider = new TypeConstraint(aTargetType, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            ITypeConstraint aConstraint = new TypeConstraint(aTargetType, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -686,9 +686,9 @@ namespace TalvoTec.Constraints
             {
                 return NullArrayConstraint.Instance;
             }
-            IArrayConstraint provider = new ArrayConstraint(aTargetArray, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IArrayConstraint aConstraint = new ArrayConstraint(aTargetArray, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -708,9 +708,9 @@ namespace TalvoTec.Constraints
             {
                 return NullListConstraint.Instance;
             }
-            IListConstraint provider = new ListConstraint(aTargetList, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IListConstraint aConstraint = new ListConstraint(aTargetList, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -730,9 +730,9 @@ namespace TalvoTec.Constraints
             {
                 return NullFileSystemInfoConstraint.Instance;
             }
-            IFileSystemInfoConstraint provider = new FileSystemInfoConstraint(aTargetFileSystemInfo, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IFileSystemInfoConstraint aConstraint = new FileSystemInfoConstraint(aTargetFileSystemInfo, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -752,9 +752,9 @@ namespace TalvoTec.Constraints
             {
                 return NullColorConstraint.Instance;
             }
-            IColorConstraint provider = new ColorConstraint(aTargetColor, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IColorConstraint aConstraint = new ColorConstraint(aTargetColor, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -774,9 +774,9 @@ namespace TalvoTec.Constraints
             {
                 return NullBitmapConstraint.Instance;
             }
-            IBitmapConstraint provider = new BitmapConstraint(aTargetBitmap, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IBitmapConstraint aConstraint = new BitmapConstraint(aTargetBitmap, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -796,9 +796,9 @@ namespace TalvoTec.Constraints
             {
                 return NullMemberInfoConstraint.Instance;
             }
-            IMemberInfoConstraint provider = new MemberInfoConstraint(aTargetMemberInfo, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IMemberInfoConstraint aConstraint = new MemberInfoConstraint(aTargetMemberInfo, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -820,9 +820,9 @@ namespace TalvoTec.Constraints
             }
             // Takes a plain object so a generic list that does not implement IList can still be
             // judged; ListConstraint receives it unchanged.
-            IListConstraint provider = new ListConstraint(aTargetGenericListObject, aTargetName);
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IListConstraint aConstraint = new ListConstraint(aTargetGenericListObject, aTargetName);
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         /// <summary>
@@ -836,9 +836,9 @@ namespace TalvoTec.Constraints
             {
                 return NullEnvironmentInfoConstraint.Instance;
             }
-            IEnvironmentInfoConstraint provider = new EnvironmentInfoConstraint();
-            provider.Failed += this.FailedEventHandler;
-            return provider;
+            IEnvironmentInfoConstraint aConstraint = new EnvironmentInfoConstraint();
+            aConstraint.Failed += this.FailedEventHandler;
+            return aConstraint;
         }
 
         #endregion
