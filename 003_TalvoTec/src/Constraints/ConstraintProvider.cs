@@ -92,15 +92,15 @@ namespace TalvoTec.Constraints
 
             // Only the first running instance found is read; with several versions open, the
             // lowest version number wins.
-            foreach (EnvDTE.Property sol in dte.Solution.Properties)
+            foreach (EnvDTE.Property aProperty in dte.Solution.Properties)
             {
                 // Every property whose name starts with "ActiveConfig" is checked, and the last
                 // match decides the result.
-                if (sol.Name.StartsWith("ActiveConfig"))
+                if (aProperty.Name.StartsWith("ActiveConfig"))
                 {
                     // The match is case-insensitive and by substring, so any configuration whose
                     // name contains "debug" counts as Debug.
-                    if (sol.Value.ToString().ToLower().Contains("debug"))
+                    if (aProperty.Value.ToString().ToLower().Contains("debug"))
                     {
                         this._isDebuggingEnvironment = true;
                     }
