@@ -1516,7 +1516,7 @@ namespace TalvoTec.Judgements
                 // twice.
                 if (IsNull || !Is(Color.Empty))
                 {
-                    OnFailedInfoChanged(CreateExpectedMessage((object)"empty"));
+                    OnFailedInfoChanged(CreateExpectedMessage("empty"));
                     return false;
                 }
                 return true;
@@ -1531,7 +1531,7 @@ namespace TalvoTec.Judgements
                 // Is and a second one here.
                 if (IsNull || !Is(Color.Transparent))
                 {
-                    OnFailedInfoChanged(CreateExpectedMessage((object)"transparent"));
+                    OnFailedInfoChanged(CreateExpectedMessage("transparent"));
                     return false;
                 }
                 return true;
