@@ -78,7 +78,7 @@ namespace TalvoTec.Constraints
 		/// </summary>
 		public void IsEnumerable()
 		{
-			// What counts as enumerable is decided by TypeJudge, not by ListUtility.CanEnumerable.
+			// What counts as enumerable is decided by TypeJudge, which asks ListUtility.CanEnumerable.
 			if (TypeJudge.IsEnumerable) return;
 			OnFailed();
 		}
